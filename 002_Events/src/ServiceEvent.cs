@@ -1,0 +1,12 @@
+namespace Events
+{
+    /// <summary>
+    /// Common base for events that report service lifecycle changes.
+    /// </summary>
+    public abstract class ServiceEvent : Event
+    {
+        protected ServiceEvent()
+        {
+        }
+    }
+}

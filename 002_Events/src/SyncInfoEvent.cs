@@ -1,0 +1,10 @@
+namespace Events
+{
+	/// <summary>
+	/// Carries sync options; replaces the obsolete SyncSettingsEvent.
+	/// </summary>
+	public class SyncInfoEvent : Event
+	{
+		public SyncSettingsInfo Info { get; set; }
+	}
+}
