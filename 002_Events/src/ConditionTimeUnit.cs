@@ -1,0 +1,9 @@
+namespace Events
+{
+    /// <summary>
+    /// Scale of RuleCondition.Time.
+    /// </summary>
+    public enum ConditionTimeUnit
+    {
+    }
+}

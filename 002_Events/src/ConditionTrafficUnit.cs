@@ -1,0 +1,9 @@
+namespace Events
+{
+    /// <summary>
+    /// Scale of RuleCondition.Quantity.
+    /// </summary>
+    public enum ConditionTrafficUnit
+    {
+    }
+}
