@@ -1,0 +1,28 @@
+using System;
+using System.IO;
+using Updater;
+using Xunit;
+
+public class UpdaterTests
+{
+    [Fact]
+    public void UpdateRunsTheInstallAndStartsBothPrograms()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        Directory.CreateDirectory(Path.Combine(dir, "drv"));
+        File.WriteAllText(Path.Combine(dir, "drv", "CertMgr.exe"), "");
+        foreach (var stub in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs")))
+            File.Copy(stub, Path.Combine(dir, Path.GetFileName(stub)));
+
+        using (var form = new UpdaterForm())
+        {
+            form.Show();
+            UpdaterForm.Update(new[] { "dir:" + dir });
+        }
+
+        string started = File.ReadAllText(Path.Combine(dir, "started.log"));
+        Assert.Contains(".UI.exe started", started);
+        Assert.Contains(".Tray.exe started", started);
+        Assert.False(File.Exists(Path.Combine(dir, "drv", "CertMgr.exe")));
+    }
+}
