@@ -19,7 +19,8 @@ namespace Example
             Console.WriteLine("Downloaded: sum {0}, average {1}", traffic.Sum(t => t.Downloaded), traffic.Average(t => t.Downloaded));
             Console.WriteLine("Uploaded: sum {0}, average {1}", traffic.Sum(t => t.Uploaded), traffic.Average(t => t.Uploaded));
 
-            int largest = traffic.IndexOf(t => t.Downloaded == traffic.Max(x => x.Downloaded));
+            ulong maxDownload = traffic.Count > 0 ? traffic.Max(t => t.Downloaded) : 0;
+            int largest = traffic.IndexOf(t => t.Downloaded == maxDownload);
             Console.WriteLine("Largest download at index {0}; the others: {1}", largest,
                 string.Join(" ", traffic.ExceptIndex(largest).Select(t => t.Downloaded + ":" + t.Uploaded)));
 
