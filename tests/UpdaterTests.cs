@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using Updater;
 using Xunit;
 
@@ -24,5 +25,27 @@ public class UpdaterTests
         Assert.Contains(".UI.exe started", started);
         Assert.Contains(".Tray.exe started", started);
         Assert.False(File.Exists(Path.Combine(dir, "drv", "CertMgr.exe")));
+    }
+
+    [Fact]
+    public void UpdateStopsWhenTheDownloadFails()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        Directory.CreateDirectory(dir);
+        bool errorShown = false;
+        using (var form = new UpdaterForm())
+        using (var timer = new Timer { Interval = 500 })
+        {
+            // Closes the error box that the failed download opens, as a user would.
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                    if (open != form) { errorShown = true; open.BeginInvoke((MethodInvoker)open.Close); }
+            };
+            timer.Start();
+            form.Show();
+            UpdaterForm.Update(new[] { "dir:" + dir });
+        }
+        Assert.True(errorShown);
     }
 }

@@ -27,11 +27,14 @@ namespace Updater
 
                  // The nested DoInThread keeps pumping form messages while nbcmd runs, so the
                  // marquee keeps moving.
+                 bool downloaded = false;
                  DoInThread(() =>
                     {
                         // Only exit code 0 is accepted. Stage 1 appears in the error text.
-                        Execute(dir + "nbcmd.exe", "au 10 force", 1, 0);
+                        downloaded = Execute(dir + "nbcmd.exe", "au 10 force", 1, 0);
                     });
+                // A failed download was shown in its error box; there is no install to wait for.
+                if (!downloaded) return;
 
                 SetStatus("Installing...");
                 // The timestamp is taken before the wait so that only a newer Updater.exe written
@@ -139,7 +142,7 @@ SetStatus(ex.Message);
             }
         }
 
-        private static void Execute(string exe, string pars, int stage, params int[] acceptableExitCodes)
+        private static bool Execute(string exe, string pars, int stage, params int[] acceptableExitCodes)
         {
             try
             {
@@ -190,10 +193,10 @@ SetStatus(ex.Message);
             }
             catch (Exception ex)
             {
-                // Failures are only reported here, so Update still goes on to the install wait.
                 MessageBox.Show(ex.Message, "Error");
+                return false;
             }
-
+            return true;
         }
     }
 }
