@@ -9,22 +9,33 @@ public class UpdaterTests
     [Fact]
     public void UpdateRunsTheInstallAndStartsBothPrograms()
     {
-        string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        string dir = InstallFolder();
         Directory.CreateDirectory(Path.Combine(dir, "drv"));
         File.WriteAllText(Path.Combine(dir, "drv", "CertMgr.exe"), "");
-        foreach (var stub in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs")))
-            File.Copy(stub, Path.Combine(dir, Path.GetFileName(stub)));
 
-        using (var form = new UpdaterForm())
-        {
-            form.Show();
-            UpdaterForm.Update(new[] { "dir:" + dir });
-        }
+        RunUpdate(dir);
 
         string started = File.ReadAllText(Path.Combine(dir, "started.log"));
         Assert.Contains(".UI.exe started", started);
         Assert.Contains(".Tray.exe started", started);
         Assert.False(File.Exists(Path.Combine(dir, "drv", "CertMgr.exe")));
+    }
+
+    [Fact]
+    public void UpdateWaitsForTheInstallWhenStartedFromAnotherFolder()
+    {
+        string dir = InstallFolder(), cwd = Environment.CurrentDirectory;
+        File.WriteAllText(Path.Combine(dir, "Updater.exe"), "old");
+        Environment.CurrentDirectory = Path.GetTempPath();
+        try
+        {
+            RunUpdate(dir);
+        }
+        finally
+        {
+            Environment.CurrentDirectory = cwd;
+        }
+        Assert.StartsWith("updated", File.ReadAllText(Path.Combine(dir, "Updater.exe")));
     }
 
     [Fact]
@@ -47,5 +58,23 @@ public class UpdaterTests
             UpdaterForm.Update(new[] { "dir:" + dir });
         }
         Assert.True(errorShown);
+    }
+
+    static string InstallFolder()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        Directory.CreateDirectory(dir);
+        foreach (var stub in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs")))
+            File.Copy(stub, Path.Combine(dir, Path.GetFileName(stub)));
+        return dir;
+    }
+
+    static void RunUpdate(string dir)
+    {
+        using (var form = new UpdaterForm())
+        {
+            form.Show();
+            UpdaterForm.Update(new[] { "dir:" + dir });
+        }
     }
 }

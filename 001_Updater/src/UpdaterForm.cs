@@ -37,9 +37,9 @@ namespace Updater
                 if (!downloaded) return;
 
                 SetStatus("Installing...");
-                // The timestamp is taken before the wait so that only a newer Updater.exe written
-                // by the install counts as replaced.
-                DateTime lastUpdate = new FileInfo("Updater.exe").LastWriteTimeUtc;
+                // The timestamp of Updater.exe in dir is taken before the wait so that only a newer
+                // Updater.exe written by the install counts as replaced.
+                DateTime lastUpdate = new FileInfo(dir + "Updater.exe").LastWriteTimeUtc;
 
                 try
                 {
