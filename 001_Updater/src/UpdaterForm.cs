@@ -144,6 +144,7 @@ SetStatus(ex.Message);
 
         private static bool Execute(string exe, string pars, int stage, params int[] acceptableExitCodes)
         {
+            Process p = null;
             try
             {
                 var psi =
@@ -159,7 +160,7 @@ SetStatus(ex.Message);
                 //run as admin on vista or win7 with enabled uac
                 if (Environment.OSVersion.Version.Major >= 6) psi.Verb = "runas";
 
-                var p = Process.Start(psi);
+                p = Process.Start(psi);
                 string cout = "";
                 // Standard output is read to the end before waiting for exit, so the child cannot
                 // stall on a full pipe.
@@ -195,6 +196,10 @@ SetStatus(ex.Message);
             {
                 MessageBox.Show(ex.Message, "Error");
                 return false;
+            }
+            finally
+            {
+                if (p != null) p.Dispose();
             }
             return true;
         }
