@@ -44,18 +44,16 @@ public class UpdaterTests
         string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         Directory.CreateDirectory(dir);
         bool errorShown = false;
-        using (var form = new UpdaterForm())
         using (var timer = new Timer { Interval = 500 })
         {
             // Closes the error box that the failed download opens, as a user would.
             timer.Tick += (s, e) =>
             {
                 foreach (Form open in Application.OpenForms)
-                    if (open != form) { errorShown = true; open.BeginInvoke((MethodInvoker)open.Close); }
+                    if (!(open is UpdaterForm)) { errorShown = true; open.BeginInvoke((MethodInvoker)open.Close); }
             };
             timer.Start();
-            form.Show();
-            UpdaterForm.Update(new[] { "dir:" + dir });
+            RunUpdate(dir);
         }
         Assert.True(errorShown);
     }
