@@ -20,19 +20,18 @@ namespace Updater
         {
             DoInThread(() =>
             {
-
                 string dir = GetDir(args);
                 if (!dir.EndsWith(@"\")) dir += @"\";
                 SetStatus("Downloading the new version...");
 
-                 // The nested DoInThread keeps pumping form messages while nbcmd runs, so the
-                 // marquee keeps moving.
-                 bool downloaded = false;
-                 DoInThread(() =>
-                    {
-                        // Only exit code 0 is accepted. Stage 1 appears in the error text.
-                        downloaded = Execute(dir + "nbcmd.exe", "au 10 force", 1, 0);
-                    });
+                // The nested DoInThread keeps pumping form messages while nbcmd runs, so the
+                // marquee keeps moving.
+                bool downloaded = false;
+                DoInThread(() =>
+                {
+                    // Only exit code 0 is accepted. Stage 1 appears in the error text.
+                    downloaded = Execute(dir + "nbcmd.exe", "au 10 force", 1, 0);
+                });
                 // A failed download was shown in its error box; there is no install to wait for.
                 if (!downloaded) return;
 
@@ -58,27 +57,22 @@ namespace Updater
                 }
                 Thread.Sleep(3000);
 
-
                 SetStatus("Starting...");
-try
-{
-                                        string uiPath = dir + "BrateNix.NetBalancer.UI.exe";
-                                        string trayPath = dir + "BrateNix.NetBalancer.Tray.exe";
-
-                                        if (File.Exists(uiPath)) Process.Start(uiPath);
-                                        if (File.Exists(trayPath)) Process.Start(trayPath);
-                }
-catch(Exception ex)
+                try
                 {
+                    string uiPath = dir + "BrateNix.NetBalancer.UI.exe";
+                    string trayPath = dir + "BrateNix.NetBalancer.Tray.exe";
 
-SetStatus(ex.Message);
+                    if (File.Exists(uiPath)) Process.Start(uiPath);
+                    if (File.Exists(trayPath)) Process.Start(trayPath);
+                }
+                catch (Exception ex)
+                {
+                    SetStatus(ex.Message);
                     Thread.Sleep(1000);
                 }
 
-
-
                 SetStatus("Update done.");
-
             });
         }
 
