@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace MoreLinq
 {
     /// <summary>
-    /// Special exception used to indicate sequence errors such as %First and Last().
+    /// Special exception used to indicate sequence errors such as First() and Last().
     /// </summary>
     [Serializable]
     public class SequenceException : Exception
